@@ -22,4 +22,10 @@ namespace Obsalin
         public ZooplaCoUkShowroomAddress showroom_address { get; set; }
         public string verification_status { get; set; }
     }
+    public class ZooplaCoUkUserImages
+    {
+    }
+    public class ZooplaCoUkShowroomAddress
+    {
+    }
 }
