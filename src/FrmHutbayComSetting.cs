@@ -1,10 +1,19 @@
 using System;
+using Newtonsoft.Json;
 using Sunny.UI;
 
 namespace Obsalin
 {
     public partial class FrmHutbayComSetting : UIEditForm
     {
+        public readonly AppSettings Settings;
+
+        public FrmHutbayComSetting(AppSettings settings)
+        {
+            Settings = JsonConvert.DeserializeObject<AppSettings>(JsonConvert.SerializeObject(settings));
+            InitializeComponent();
+        }
+
         public static string cbf12c9f9a62d898cb99c105eb4ac19a() => "b6d823bb81cee888be77005794bc90c5";
 
         public static string dd0c2872337f1a6fe92e26b241b2cab6() => "q1ff0ab5qbc4e14a8f3qf4f8b78cc1fq";

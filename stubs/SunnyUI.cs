@@ -8,16 +8,10 @@ namespace Sunny.UI
         public UIEditForm()
         {
             Padding = new Padding(0, 0, 0, 40);
-            AcceptButton = AddButton("OK", DialogResult.OK, 170);
-            CancelButton = AddButton("Cancel", DialogResult.Cancel, 85);
-        }
-
-        private Button AddButton(string text, DialogResult result, int right)
-        {
-            var button = new Button { Text = text, DialogResult = result, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            button.Location = new System.Drawing.Point(ClientSize.Width - right, ClientSize.Height - 32);
-            Controls.Add(button);
-            return button;
+            foreach (var result in new[] { DialogResult.OK, DialogResult.Cancel })
+            {
+                Controls.Add(new Button { Text = result.ToString(), DialogResult = result, Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Left = ClientSize.Width - 170 + Controls.Count * 85, Top = ClientSize.Height - 32 });
+            }
         }
     }
 }

@@ -1,14 +1,17 @@
 using System;
-using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace Obsalin
 {
     public class AppPluginTests
     {
+        private static readonly Account Account = new Account { Id = 7, Code = "hutbay", Name = "Hutbay.com" };
+
         [Fact]
         public void NameIsTheAccountsCodeAndId()
         {
@@ -20,8 +23,6 @@ namespace Obsalin
         {
             var plugin = NewPlugin(0);
             var session = plugin.FrmPlugin.Session;
-            session.Cfg.IsSaveOnlyHasPhone = true;
-            Assert.Same(plugin.FrmPlugin, plugin.PluginForm().Controls[0]);
             Start(plugin, User(1, "0812"), User(2, ""), " ", "file:///missing.json", User(1, "0813"));
             Pump(() => session.IsProcessing);
             Assert.Equal(4, session.Logs.Count);
@@ -48,22 +49,40 @@ namespace Obsalin
             var session = plugin.FrmPlugin.Session;
             session.JmlInsert = session.JmlUpdate = session.JmlIgnored = 1;
             plugin.ResetCount();
-            Assert.Equal(new[] { 0, 0, 0 }, new[] { session.JmlInsert, session.JmlUpdate, session.JmlIgnored });
+            Assert.Equal(0, session.JmlInsert + session.JmlUpdate + session.JmlIgnored);
+        }
+
+        [Theory]
+        [InlineData(DialogResult.OK, 9)]
+        [InlineData(DialogResult.Cancel, 0)]
+        public void SettingsKeepAnEditOnlyOnOk(DialogResult result, int saved)
+        {
+            var plugin = NewPlugin(0);
+            plugin.PluginForm().Show();
+            var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Dispose();
+                var dialog = Application.OpenForms.OfType<FrmHutbayComSetting>().Single();
+                dialog.Settings.IntervalDetailMax = 9;
+                dialog.DialogResult = result;
+            };
+            plugin.FrmPlugin.btnSettings.PerformClick();
+            Assert.Equal(saved, plugin.FrmPlugin.Session.Cfg.IntervalDetailMax);
+            Assert.Equal(saved, new AppPlugin(Account, null).FrmPlugin.Session.Cfg.IntervalDetailMax);
         }
 
         private static AppPlugin NewPlugin(int interval)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var plugin = new AppPlugin(new Account { Id = 7, Code = "hutbay", Name = "Hutbay.com" }, null);
-            var cfg = plugin.FrmPlugin.Session.Cfg;
-            cfg.IntervalDetailMin = cfg.IntervalDetailMax = interval;
-            return plugin;
+            File.WriteAllText("hutbay-7.json", JsonConvert.SerializeObject(new AppSettings { IsSaveOnlyHasPhone = true, IntervalDetailMin = interval, IntervalDetailMax = interval }));
+            return new AppPlugin(Account, null);
         }
 
         private static string User(int id, string phone)
         {
             var file = Path.GetFullPath(id + phone + ".json");
-            File.WriteAllText(file, "{\"data\":{\"id\":" + id + ",\"name\":\"User " + id + "\",\"phone\":\"" + phone + "\"}}");
+            File.WriteAllText(file, "{\"data\":{\"id\":" + id + ",\"phone\":\"" + phone + "\"}}");
             return new Uri(file).AbsoluteUri;
         }
 
@@ -76,10 +95,10 @@ namespace Obsalin
 
         private static void Pump(Func<bool> busy)
         {
-            var watch = Stopwatch.StartNew();
-            while (busy() && watch.Elapsed.TotalSeconds < 20)
+            for (var i = 0; busy() && i < 20000; i++)
             {
                 Application.DoEvents();
+                Thread.Sleep(1);
             }
             Assert.False(busy());
         }

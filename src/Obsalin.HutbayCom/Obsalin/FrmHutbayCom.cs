@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -12,11 +13,30 @@ namespace Obsalin
     {
         public readonly AppSession Session;
 
+        private readonly string settingsFile;
+
         public FrmHutbayCom(Account account, dynamic frmMenu)
         {
             InitializeComponent();
-            Session = new AppSession(account.Code, account.Name, new AppSettings());
+            settingsFile = account.Code + "-" + account.Id + ".json";
+            if (!File.Exists(settingsFile))
+            {
+                File.WriteAllText(settingsFile, JsonConvert.SerializeObject(new AppSettings()));
+            }
+            Session = new AppSession(account.Code, account.Name, JsonConvert.DeserializeObject<AppSettings>(File.ReadAllText(settingsFile)));
             ShowSession();
+        }
+
+        private void btnSettings_Click(object sender, EventArgs e)
+        {
+            using (var form = new FrmHutbayComSetting(Session.Cfg))
+            {
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    Session.Cfg = form.Settings;
+                    File.WriteAllText(settingsFile, JsonConvert.SerializeObject(Session.Cfg));
+                }
+            }
         }
 
         public async void Start()
@@ -37,11 +57,9 @@ namespace Obsalin
                 string message;
                 try
                 {
-                    using (var client = new WebClient { Encoding = Encoding.UTF8 })
-                    {
-                        var data = JsonConvert.DeserializeObject<ZooplaCoUkUser>(await client.DownloadStringTaskAsync(target.Url)).data;
-                        message = Save(new Lead { Id = data.id.ToString(), Name = data.name, Phone = data.phone, Url = target.Url });
-                    }
+                    var json = await new WebClient { Encoding = Encoding.UTF8 }.DownloadStringTaskAsync(target.Url);
+                    var data = JsonConvert.DeserializeObject<ZooplaCoUkUser>(json).data;
+                    message = Save(new Lead { Id = data.id.ToString(), Name = data.name, Phone = data.phone, Url = target.Url });
                 }
                 catch (Exception ex)
                 {
