@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Microsoft.CSharp.RuntimeBinder;
 
 namespace Obsalin
 {
@@ -14,13 +13,13 @@ namespace Obsalin
 		public AppPlugin(Account account, object frmMenu)
 		{
 			Account = account;
-			FrmPlugin = new FrmHutbayCom(account, (dynamic)frmMenu);
+			FrmPlugin = new FrmHutbayCom(account, frmMenu);
 			FrmTemplate = new FrmTemplate(account, (dynamic)frmMenu, FrmPlugin);
 		}
 
 		public string Name()
 		{
-			return Account.Code + global::Module1.SERT("\uDCFA", 1206901975) + Account.Id;
+			return Account.Code + Module1.SERT("\uDCFA", 1206901975) + Account.Id;
 		}
 
 		public FrmTemplate PluginForm()

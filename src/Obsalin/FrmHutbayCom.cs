@@ -15,7 +15,7 @@ namespace Obsalin
 
         private readonly string settingsFile;
 
-        public FrmHutbayCom(Account account, dynamic frmMenu)
+        public FrmHutbayCom(Account account, object frmMenu)
         {
             InitializeComponent();
             settingsFile = account.Code + "-" + account.Id + ".json";
