@@ -3,18 +3,17 @@ using System.Text;
 
 internal class Module1
 {
-	public static string SERT(string e, int n)
+	public static string Decode(string text, int key)
 	{
 		if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
 		{
 			return null;
 		}
 		StringBuilder stringBuilder = new StringBuilder();
-		string text = e;
-		for (int num = 0; num < text.Length; num++)
+		for (int i = 0; i < text.Length; i++)
 		{
-			char c = text[num];
-			stringBuilder.Append((char)(c ^ n));
+			char c = text[i];
+			stringBuilder.Append((char)(c ^ key));
 		}
 		return stringBuilder.ToString();
 	}

@@ -19,7 +19,7 @@ namespace Obsalin
 
 		public string Name()
 		{
-			return Account.Code + Module1.SERT("\uDCFA", 1206901975) + Account.Id;
+			return Account.Code + Module1.Decode("\uDCFA", 1206901975) + Account.Id;
 		}
 
 		public FrmTemplate PluginForm()

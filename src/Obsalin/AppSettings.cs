@@ -24,8 +24,8 @@ namespace Obsalin
 
             this.Username = "";
             this.Password = "";
-            this.PhoneFormat = Module1.SERT("pegi", 687374994);
-            this.FilterPhoneInitial = Module1.SERT("rshsmgfetilsvwmrk", 368302944);
+            this.PhoneFormat = Module1.Decode("pegi", 687374994);
+            this.FilterPhoneInitial = Module1.Decode("rshsmgfetilsvwmrk", 368302944);
             this.IsSaveOnlyHasPhone = false;
 
             this.IntervalListMin = 1;
@@ -37,7 +37,7 @@ namespace Obsalin
             this.IntervalDetailMin = 1;
             this.IntervalDetailMax = 5;
 
-            this.FilterUrls = Module1.SERT("Tsvob", 169491177);
+            this.FilterUrls = Module1.Decode("Tsvob", 169491177);
         }
 
     }
