@@ -1,7 +1,5 @@
 namespace Obsalin
 {
-    using Newtonsoft.Json;
-
     public class AppSettings
     {
         public string PhoneFormat { get; set; }
